@@ -181,8 +181,8 @@ public class CarSelectionScript1 : MonoBehaviour
     {
 
 
-        Dailouge.SetActive(true);
-        Dialouge2.SetActive(true);
+        Dailouge.SetActive(false);
+        Dialouge2.SetActive(false);
     }
 
 
