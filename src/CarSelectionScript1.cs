@@ -48,8 +48,7 @@ public class CarSelectionScript1 : MonoBehaviour
 
         }
 		else{
-			int i = 0;
-			for(i=0;i<CarSelectionCamra.Length;i++){
+			for(int i=0;i<CarSelectionCamra.Length;i++){
 				CarSelectionCamra[i].gameObject.SetActive(false);
 			}
 			CurrentcarIndex=0;
